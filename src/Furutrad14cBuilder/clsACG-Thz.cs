@@ -31,7 +31,7 @@ namespace WindowsFormsApplication1
 
         public void Reset()
         {
-            for (int i = 0; i < irectSize; i++)
+            for (int i = 0; i < irectSize * irectSize; i++)
             {
                 floatdataA.fd[i] = 0;
                 floatdataC.fd[i] = 0;

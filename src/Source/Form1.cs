@@ -902,7 +902,7 @@ namespace WindowsFormsApplication1
                 source = source.Clone(r, pixelFormat);
                 try
                 {
-                    source.Save(saveFileDialog1.FileName);
+                    source.Save(saveFileDialog1.FileName, ImageFormat.Bmp);
                 }
                 catch (IOException iex)
                 {
