@@ -221,7 +221,7 @@ namespace WindowsFormsApplication1
                 {
                     a = sfromi+ (y * fwidth) + x;
                     if (floatdata[a] < mi) mi = (float)floatdata[a];
-                    else if (floatdata[a] > ma) ma = (float)floatdata[a];
+                    if (floatdata[a] > ma) ma = (float)floatdata[a];
                 }
             }
             norm = ma - mi;

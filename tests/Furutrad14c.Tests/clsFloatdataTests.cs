@@ -14,6 +14,10 @@ namespace WindowsFormsApplication1
             Assert.Equal(new float[] { -1, -0.5f, 0, 1, 10, 10, 30, 50 }, data.fd);
             Assert.Equal(45f, data.normalizefloatdata(1, 5, false));
 
+            data.fd = new float[] { 4, 2, 1, 0, 0, 0, 0, 0 };
+            Assert.Equal(4f, data.normalizefloatdata(0, 1000, false));
+            Assert.Equal(new float[] { 1, 0, -0.5f, -1, 0, 0, 0, 0 }, data.fd);
+
             data.fd = new float[] { 0, 1, 2, 4, 10, 10, 30, 50 };
             data.normalizeAll(1000);
             Assert.Equal(new float[] { -1, -0.5f, 0, 1, -1, -1, 0, 1 }, data.fd);
