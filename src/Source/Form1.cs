@@ -305,6 +305,8 @@ namespace WindowsFormsApplication1
                     }
                     catch (FormatException)
                     {
+                        countSNP++;
+                        continue;
                     }
                     if (i == tChr || tChr == 0)
                     {
@@ -379,20 +381,22 @@ namespace WindowsFormsApplication1
                 DialogResult result = openFileDialog1.ShowDialog(); // Show the dialog.
                 if (result == DialogResult.OK) // Test result.
                 {
-                    StreamReader sr = new StreamReader(File.OpenRead(openFileDialog1.FileName.ToString()));
-                    if (!sr.EndOfStream)
+                    using (StreamReader sr = new StreamReader(File.OpenRead(openFileDialog1.FileName.ToString())))
                     {
-                        sr.ReadLine();
-                    }
-                    while (!sr.EndOfStream)
-                    {
-                        string s = sr.ReadLine();
-                        var s4 = s.Split(new char[] { ',' });
-                        newa.listRSID.Add(s4[0].Replace("\"", ""));
-                        newa.listCHR.Add(s4[1].Replace("\"", ""));
-                        newa.listPOS.Add(s4[2].Replace("\"", ""));
-                        newa.listSNP.Add(s4[3].Replace("\"", ""));
-                        newa.listCmpInactive.Add(false);
+                        if (!sr.EndOfStream)
+                        {
+                            sr.ReadLine();
+                        }
+                        while (!sr.EndOfStream)
+                        {
+                            string s = sr.ReadLine();
+                            var s4 = s.Split(new char[] { ',' });
+                            newa.listRSID.Add(s4[0].Replace("\"", ""));
+                            newa.listCHR.Add(s4[1].Replace("\"", ""));
+                            newa.listPOS.Add(s4[2].Replace("\"", ""));
+                            newa.listSNP.Add(s4[3].Replace("\"", ""));
+                            newa.listCmpInactive.Add(false);
+                        }
                     }
                     log("Loaded file: " + openFileDialog1.FileName.ToString());
                     log("Loaded SNPs: " + newa.listRSID.Count);
@@ -412,7 +416,6 @@ namespace WindowsFormsApplication1
             {
                 log(ex.Message.ToString());
                 activateinterface(true);
-                throw;
             }
             catch (System.Exception ex)
             {
@@ -575,6 +578,7 @@ namespace WindowsFormsApplication1
                                 if (a2 == null)
                                 {
                                     log("Error while finding autosomal to compare to");
+                                    activateinterface(true);
                                     return;
                                 }
                                 log("Removed not shared SNP: " + RemoveAutosomalNotShared2(curra, a2, iChr.ToString()));
@@ -622,6 +626,8 @@ namespace WindowsFormsApplication1
                                     }
                                 }
                                 log("Total diff all: " + resdiff);
+                                for (int i = 0; i < curra.listCmpInactive.Count; i++) curra.listCmpInactive[i] = false;
+                                for (int i = 0; i < a2.listCmpInactive.Count; i++) a2.listCmpInactive[i] = false;
                             }
                             else
                             {
@@ -898,8 +904,9 @@ namespace WindowsFormsApplication1
                 
                 Rectangle r=new Rectangle(0,0,2048,20+cAlly);
                 var pixelFormat = pictureBox1.Image.PixelFormat;
-                Bitmap source=(Bitmap)pictureBox1.Image.Clone();
-                source = source.Clone(r, pixelFormat);
+                Bitmap whole=(Bitmap)pictureBox1.Image.Clone();
+                Bitmap source = whole.Clone(r, pixelFormat);
+                whole.Dispose();
                 try
                 {
                     source.Save(saveFileDialog1.FileName, ImageFormat.Bmp);
@@ -908,6 +915,10 @@ namespace WindowsFormsApplication1
                 {
                     log(iex.Message.ToString());
                     return;
+                }
+                finally
+                {
+                    source.Dispose();
                 }
             }
         }
@@ -962,7 +973,7 @@ namespace WindowsFormsApplication1
             int randaa = rand.Next(2);
             int randam = 1000 + rand2.Next(50000);
             string chrprev = "";
-            newa.listSNP.Clear();
+            newa.ClearSNP();
             foreach (string stra in father.listSNP)
             {
                 if (father.listCHR[i] != chrprev)
@@ -1291,7 +1302,10 @@ namespace WindowsFormsApplication1
                 {
                     if (chr == "0")
                     {
-                        if (Convert.ToInt64(a1.listCHR[cs1]) > Convert.ToInt64(a2.listCHR[cs2]))
+                        long chr1, chr2;
+                        if (!Int64.TryParse(a1.listCHR[cs1], out chr1)) chr1 = Int64.MaxValue;
+                        if (!Int64.TryParse(a2.listCHR[cs2], out chr2)) chr2 = Int64.MaxValue;
+                        if (chr1 > chr2)
                         {
                             a2.listCmpInactive[cs2] = true; cSNPremoved++; cs2++;
                             if (cs2 < a2.listPOS.Count) a2.listCmpInactive[cs2] = false;

@@ -18,6 +18,10 @@ namespace WindowsFormsApplication1
             using (FormDriver d = new FormDriver())
             {
                 string path = d.Csv("a.csv", FormDriver.Sample(0));
+                using (File.Open(path, FileMode.Open, FileAccess.Read, FileShare.None)) d.Open(path);
+                Assert.Empty(d.Get<ListBox>("lbAutosomal").Items);
+                Assert.True(d.Get<TabControl>("tabControl1").Enabled);
+
                 for (int i = 0; i < 10; i++) d.Open(path);
                 Assert.Contains("Loaded SNPs: 400", d.Log);
                 Assert.Equal(Enumerable.Repeat("a.csv", 10), d.Get<ListBox>("lbAutosomal").Items.Cast<string>());
@@ -90,15 +94,21 @@ namespace WindowsFormsApplication1
             using (FormDriver d = new FormDriver())
             {
                 d.Open(d.Csv("a.csv", FormDriver.Sample(0)));
+                d.Open(d.Csv("ax.csv", FormDriver.Sample(0).Concat(new[] { new[] { "rs2000", "X", "100", "AG" }, new[] { "rs3000", "MT", "200", "A" } })));
                 d.Select(0);
                 d.Click("btnChr1", 2);
                 Assert.Contains("NormalizeAll, range: ", d.Log);
+                d.Select(1);
+                d.Click("btnChr1");
                 for (int box = 0; box < 4; box++)
                 {
                     Assert.True(d.Drawn(box * 140, 20, 128, 128));
                     for (int x = 0; x < 128; x++)
                         for (int y = 20; y < 148; y++)
+                        {
                             Assert.Equal(d.Picture.GetPixel(box * 140 + x, y), d.Picture.GetPixel(840 + box * 140 + x, y));
+                            Assert.Equal(d.Picture.GetPixel(box * 140 + x, y), d.Picture.GetPixel(box * 140 + x, y + 148));
+                        }
                 }
             }
         }
@@ -133,12 +143,21 @@ namespace WindowsFormsApplication1
         }
 
         [Fact]
-        public void VisualizingWithNoFileSelectedAsksForOne()
+        public void VisualizingWithNoFileOrNoFileToCompareWithLogsItAndKeepsTheInterfaceOn()
         {
             using (FormDriver d = new FormDriver())
             {
                 d.Click("btnVisAll", 2);
                 Assert.EndsWith("Select a .csv-file first and try again.", d.Log);
+                Assert.True(d.Get<TabControl>("tabControl1").Enabled);
+
+                d.Open(d.Csv("a.csv", FormDriver.Sample(0)));
+                d.Select(0);
+                d.Get<ComboBox>("cmbCompareList").Items.Add("gone.csv");
+                d.Get<ComboBox>("cmbCompareList").SelectedIndex = 0;
+                d.Get<CheckBox>("cbCompare").Checked = true;
+                d.Click("btnVisAll", 2);
+                Assert.EndsWith("Error while finding autosomal to compare to", d.Log);
                 Assert.True(d.Get<TabControl>("tabControl1").Enabled);
             }
         }
@@ -148,7 +167,8 @@ namespace WindowsFormsApplication1
         {
             using (FormDriver d = new FormDriver())
             {
-                d.Open(d.Csv("a.csv", FormDriver.Sample(0)));
+                string a = d.Csv("a.csv", FormDriver.Sample(0));
+                d.Open(a);
                 d.Open(d.Csv("b.csv", FormDriver.Sample(1).Where((r, i) => i % 10 != 5)));
                 d.Select(0);
                 d.Get<ComboBox>("cmbCompareList").SelectedIndex = 0;
@@ -161,6 +181,14 @@ namespace WindowsFormsApplication1
                 for (int row = 0; row < 3; row++)
                     for (int box = 0; box < 12; box++) Assert.True(d.Drawn(box * 140, 20 + row * 140, 128, 128));
                 Assert.Contains(Enumerable.Range(0, 128 * 128), p => d.Picture.GetPixel(140 + p % 128, 20 + p / 128) != d.Picture.GetPixel(140 + p % 128, 160 + p / 128));
+
+                // Once the comparison is drawn, the file is drawn whole again, as a freshly opened copy of it.
+                d.Get<CheckBox>("cbCompare").Checked = false;
+                d.Click("btnChr1");
+                d.Open(a);
+                d.Select(2);
+                d.Click("btnChr1", 2);
+                Assert.DoesNotContain(Enumerable.Range(0, 560 * 128), p => d.Picture.GetPixel(p % 560, 464 + p / 560) != d.Picture.GetPixel(p % 560, 612 + p / 560));
             }
         }
 
@@ -169,12 +197,12 @@ namespace WindowsFormsApplication1
         {
             using (FormDriver d = new FormDriver())
             {
-                autosomal a = Autosomal("rs1 1 100 AG", "rs2 1 200 AG", "rs3 1 300 AG", "rs4 1 400 AG", "rs8 1 900 AG", "rs5 2 100 AG", "rs6 2 200 AG");
-                autosomal b = Autosomal("rs1 1 100 AG", "rs3 1 300 --", "rs4 1 400 AG", "rs5 2 100 AG", "rs6 2 200 AG");
+                autosomal a = Autosomal("rs1 1 100 AG", "rs2 1 200 AG", "rs3 1 300 AG", "rs4 1 400 AG", "rs8 1 900 AG", "rs5 2 100 AG", "rs6 2 200 AG", "rs7 2 300 AG", "rs9 X 100 AG");
+                autosomal b = Autosomal("rs1 1 100 AG", "rs3 1 300 --", "rs4 1 400 AG", "rs5 2 100 AG", "rs6 2 200 AG", "rs9 X 100 AG");
                 object removed = typeof(Form1).GetMethod("RemoveAutosomalNotShared2", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d.form, new object[] { a, b, "0" });
-                Assert.Equal(3UL, removed);
-                Assert.Equal(new[] { false, true, true, false, true, false, false }, a.listCmpInactive);
-                Assert.Equal(new[] { false, true, false, false, false }, b.listCmpInactive);
+                Assert.Equal(4UL, removed);
+                Assert.Equal(new[] { false, true, true, false, true, false, false, true, false }, a.listCmpInactive);
+                Assert.Equal(new[] { false, true, false, false, false, false }, b.listCmpInactive);
             }
         }
 
@@ -251,6 +279,7 @@ namespace WindowsFormsApplication1
             {
                 d.Open(d.Csv("father.csv", FormDriver.Sample(0).Select((r, i) => i == 0 ? new[] { r[0], r[1], r[2], "--" } : r)));
                 d.Open(d.Csv("mother.csv", FormDriver.Sample(1)));
+                d.Open(d.Csv("broken.csv", new[] { new[] { "rs1", "1", "100", "AA" }, new[] { "rs2" } }));
                 d.Select(0);
                 d.Answer(f2 => f2.AcceptButton.PerformClick());
                 d.Click("btnGenChild");
