@@ -999,7 +999,7 @@ namespace WindowsFormsApplication1
                             if (randaa == 0) newa.listSNP.Add(father.listSNP[i][0].ToString() + mother.listSNP[i][0].ToString()); else newa.listSNP.Add(mother.listSNP[i][0].ToString() + father.listSNP[i][0].ToString());
                             break;
                         case 1:
-                            if (randaa == 0) newa.listSNP.Add(father.listSNP[i][1].ToString() + mother.listSNP[i][1].ToString()); else newa.listSNP.Add(mother.listSNP[i][1].ToString() + father.listSNP[i][1].ToString());
+                            if (randaa == 0) newa.listSNP.Add(father.listSNP[i][father.listSNP[i].Length - 1].ToString() + mother.listSNP[i][mother.listSNP[i].Length - 1].ToString()); else newa.listSNP.Add(mother.listSNP[i][mother.listSNP[i].Length - 1].ToString() + father.listSNP[i][father.listSNP[i].Length - 1].ToString());
                             break;
                     }
                     if ((newa.listSNP[i][0] == '-') && (newa.listSNP[i][1] != '-')) { newa.listSNP[i] = newa.listSNP[i][1].ToString() + newa.listSNP[i][1].ToString(); }
@@ -1296,7 +1296,7 @@ namespace WindowsFormsApplication1
 
                 if (a1.listRSID[cs1] == a2.listRSID[cs2]) { lok = true; }
                 if (a1.listCHR[cs1] == a2.listCHR[cs2]) { ok2 = true; }
-                if ((a1.listSNP[cs1][0] != '-') && (a1.listSNP[cs1][1] != '-') && (a2.listSNP[cs2][0] != '-') && (a2.listSNP[cs2][1] != '-')) { ok3 = true; }
+                if ((a1.listSNP[cs1].Length == 2) && (a2.listSNP[cs2].Length == 2) && (a1.listSNP[cs1][0] != '-') && (a1.listSNP[cs1][1] != '-') && (a2.listSNP[cs2][0] != '-') && (a2.listSNP[cs2][1] != '-')) { ok3 = true; }
                 posdiff = Convert.ToInt64(a1.listPOS[cs1])-Convert.ToInt64(a2.listPOS[cs2]);
                 if ((lok == false) && (ok2 == false))
                 {

@@ -167,15 +167,16 @@ namespace WindowsFormsApplication1
         {
             using (FormDriver d = new FormDriver())
             {
-                string a = d.Csv("a.csv", FormDriver.Sample(0));
+                string[][] x = { new[] { "rs9", "X", "100", "A" } };
+                string a = d.Csv("a.csv", FormDriver.Sample(0).Concat(x));
                 d.Open(a);
-                d.Open(d.Csv("b.csv", FormDriver.Sample(1).Where((r, i) => i % 10 != 5)));
+                d.Open(d.Csv("b.csv", FormDriver.Sample(1).Where((r, i) => i % 10 != 5).Concat(x)));
                 d.Select(0);
                 d.Get<ComboBox>("cmbCompareList").SelectedIndex = 0;
                 d.Get<CheckBox>("cbCompare").Checked = true;
                 d.Click("btnChrB1", 2);
 
-                Assert.Contains("Removed not shared SNP: 40", d.Log);
+                Assert.Contains("Removed not shared SNP: 41", d.Log);
                 Assert.Contains("Total diff A: ", d.Log);
                 Assert.DoesNotContain("Total diff all: 0", d.Log);
                 for (int row = 0; row < 3; row++)
@@ -277,22 +278,27 @@ namespace WindowsFormsApplication1
         {
             using (FormDriver d = new FormDriver())
             {
-                d.Open(d.Csv("father.csv", FormDriver.Sample(0).Select((r, i) => i == 0 ? new[] { r[0], r[1], r[2], "--" } : r)));
-                d.Open(d.Csv("mother.csv", FormDriver.Sample(1)));
+                string[][] xymt = { new[] { "rs9", "X", "100", "A" }, new[] { "rs10", "Y", "100", "C" }, new[] { "rs11", "MT", "100", "G" } };
+                d.Open(d.Csv("father.csv", FormDriver.Sample(0).Select((r, i) => i == 0 ? new[] { r[0], r[1], r[2], "--" } : r).Concat(xymt)));
+                d.Open(d.Csv("mother.csv", FormDriver.Sample(1).Concat(xymt)));
                 d.Open(d.Csv("broken.csv", new[] { new[] { "rs1", "1", "100", "AA" }, new[] { "rs2" } }));
-                d.Select(0);
-                d.Answer(f2 => f2.AcceptButton.PerformClick());
-                d.Click("btnGenChild");
-
-                Assert.Equal("<unsaved virtual child of: father.csv>", d.Get<ListBox>("lbAutosomal").Items[2]);
                 autosomal[] adna = d.Get<autosomal[]>("adna");
-                Assert.Equal(400, adna[2].listSNP.Count);
-                Assert.Equal(adna[0].listRSID, adna[2].listRSID);
-                Assert.Equal("CC", adna[2].listSNP[0]);
-                for (int i = 1; i < 400; i++)
+                // Each child draws a strand anew for every chromosome, so eight children almost surely draw both strands on X, Y and MT.
+                for (int c = 2; c < 10; c++)
                 {
-                    string f = adna[0].listSNP[i], m = adna[1].listSNP[i];
-                    Assert.Contains(adna[2].listSNP[i], new[] { "" + f[0] + m[0], "" + m[0] + f[0], "" + f[1] + m[1], "" + m[1] + f[1] });
+                    d.Select(0);
+                    d.Answer(f2 => f2.AcceptButton.PerformClick());
+                    d.Click("btnGenChild");
+
+                    Assert.Equal("<unsaved virtual child of: father.csv>", d.Get<ListBox>("lbAutosomal").Items[c]);
+                    Assert.Equal(403, adna[c].listSNP.Count);
+                    Assert.Equal(adna[0].listRSID, adna[c].listRSID);
+                    Assert.Equal("CC", adna[c].listSNP[0]);
+                    for (int i = 1; i < 403; i++)
+                    {
+                        string f = adna[0].listSNP[i], m = adna[1].listSNP[i];
+                        Assert.Contains(adna[c].listSNP[i], new[] { "" + f[0] + m[0], "" + m[0] + f[0], "" + f[f.Length - 1] + m[m.Length - 1], "" + m[m.Length - 1] + f[f.Length - 1] });
+                    }
                 }
             }
         }
