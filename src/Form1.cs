@@ -19,7 +19,7 @@ namespace WindowsFormsApplication1
         {
             InitializeComponent();
             this.Opacity = 1.00d;
-            pictureBox1.Image = (Image)(new Bitmap(pictureBox1.Width, pictureBox1.Height));
+            pictureBox1.Image = new Bitmap(pictureBox1.Width, pictureBox1.Height);
 
             
         }
@@ -274,23 +274,18 @@ namespace WindowsFormsApplication1
             int x = 0, y = 0;
             int i=0;
             long row = 0;
-            int cc = 0;
 
             int countSNP=0;
             int tt=0;
-            int prevChr = 0;
-            int[] bitArray = new int[100];
-            int[] byteA = bitArray;
+            int[] byteA = new int[100];
             int[] byteB = new int[100];
             int[] byteC = new int[100];
             int pw;
             int[] bytePos;
-            Int64 test;
             foreach (string sss in listSNP)
             {
                 if (listInactive[countSNP] == false)
                 {
-                    test = 0;
                     try
                     {
                         row = Convert.ToInt64(listPOS[countSNP].Substring(2)) / posDiv;
@@ -299,9 +294,6 @@ namespace WindowsFormsApplication1
                         {
                             row += i * 80000000 / posDiv;
                         }
-                        test = prevChr;
-                        cc = Convert.ToInt32(listCHR[countSNP]);
-                        prevChr = Convert.ToInt32(listCHR[countSNP]);
                     }
                     catch (FormatException)
                     {
@@ -312,11 +304,9 @@ namespace WindowsFormsApplication1
                     {
                         pw = 10;
 
-                        bitArray = new int[100];
                         byteB = new int[100];
                         byteC = new int[100];
 
-                        tt = 0;
                         for (tt = -5; tt < 5; tt++)
                         {
                             d2xy(rectsize, (int)(row + tt), &x, &y);
@@ -965,7 +955,6 @@ namespace WindowsFormsApplication1
             
             Random rand = new Random();
             Random rand2 = new Random();
-            Random rand3 = new Random();
 
             int i = 0;
             activateinterface(false);

@@ -220,8 +220,8 @@ namespace WindowsFormsApplication1
                 for (y = 0; y < fheight; y++)
                 {
                     a = sfromi+ (y * fwidth) + x;
-                    if (floatdata[a] < mi) mi = (float)floatdata[a];
-                    if (floatdata[a] > ma) ma = (float)floatdata[a];
+                    if (floatdata[a] < mi) mi = floatdata[a];
+                    if (floatdata[a] > ma) ma = floatdata[a];
                 }
             }
             norm = ma - mi;
@@ -272,16 +272,13 @@ namespace WindowsFormsApplication1
                 {
                     int countfd = lx + (ly * rectSize);
                     combinedfloatdata[countfd] = 0;
-                    float fScaleLevel = numScales * numScales;
-                    fScaleLevel = 0;
+                    float fScaleLevel = 0;
                     float fbestRight = fScaleLevel, fbestLeft = fScaleLevel, fbestTop = fScaleLevel;
                     float wbestRight = fScaleLevel, wbestLeft = fScaleLevel, wbestTop = fScaleLevel, wbestBottom = fScaleLevel;
                     float a = Math.Abs(scalefloatdata1[countfd]);
                     float b = Math.Abs(scalefloatdata1[countfd]);
                     for (int s = 0; s < numScales; s++)
                     {
-                        scountdown = numScales - s;
-                        scountdown = scountdown * scountdown;
                         scountdown = s;
                         if (Math.Abs(scalefloatdata1[countfd + (s * rectSize * rectSize)]) < b) { wbestBottom = wbestTop; wbestTop = wbestLeft; wbestLeft = wbestRight; wbestRight = scountdown; b = Math.Abs(scalefloatdata1[countfd + (s * rectSize * rectSize)]); }
                         else if (Math.Abs(scalefloatdata1[countfd + (s * rectSize * rectSize)]) > a) { fbestTop = fbestLeft; fbestLeft = fbestRight; fbestRight = scountdown; a = Math.Abs(scalefloatdata1[countfd + (s * rectSize * rectSize)]); }
