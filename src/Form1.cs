@@ -269,7 +269,7 @@ namespace WindowsFormsApplication1
             }
         }
 
-        unsafe void ChrSNPtofloatdata(int tChr, int posDiv, int rectsize, List<string> listSNP, List<string> listCHR, List<string> listPOS, List<bool> listInactive, clsFloatdata floatdataA, clsFloatdata floatdataC, clsFloatdata floatdataG, clsFloatdata floatdataT, clsFloatdata floatdataAhz, clsFloatdata floatdataChz, clsFloatdata floatdataGhz, clsFloatdata floatdataThz)
+        unsafe void ChrSNPtofloatdata(int tChr, int posDiv, int rectsize, List<string> listSNP, List<string> listCHR, List<string> listRSID, List<bool> listInactive, clsFloatdata floatdataA, clsFloatdata floatdataC, clsFloatdata floatdataG, clsFloatdata floatdataT, clsFloatdata floatdataAhz, clsFloatdata floatdataChz, clsFloatdata floatdataGhz, clsFloatdata floatdataThz)
         {
             int x = 0, y = 0;
             int i=0;
@@ -288,7 +288,7 @@ namespace WindowsFormsApplication1
                 {
                     try
                     {
-                        row = Convert.ToInt64(listPOS[countSNP].Substring(2)) / posDiv;
+                        row = Convert.ToInt64(listRSID[countSNP].Substring(2)) / posDiv;
                         i = Convert.ToInt32(listCHR[countSNP]);
                         if (tChr == 0)
                         {
@@ -321,10 +321,10 @@ namespace WindowsFormsApplication1
             }
         }
 
-        void ChrAnalyzeACGTfreqHilbert(int tChr, int posDiv, int rectsize, List<string> listSNP, List<string> listCHR, List<string> listPOS, List<bool> listInactive, clsACGThz clsDNAdata)
+        void ChrAnalyzeACGTfreqHilbert(int tChr, int posDiv, int rectsize, List<string> listSNP, List<string> listCHR, List<string> listRSID, List<bool> listInactive, clsACGThz clsDNAdata)
         {
             clsDNAdata.Reset();
-            ChrSNPtofloatdata(tChr, posDiv, rectsize, listSNP, listCHR, listPOS, listInactive, clsDNAdata.floatdataA, clsDNAdata.floatdataC, clsDNAdata.floatdataG, clsDNAdata.floatdataT, clsDNAdata.floatdataAhz, clsDNAdata.floatdataChz, clsDNAdata.floatdataGhz, clsDNAdata.floatdataThz);
+            ChrSNPtofloatdata(tChr, posDiv, rectsize, listSNP, listCHR, listRSID, listInactive, clsDNAdata.floatdataA, clsDNAdata.floatdataC, clsDNAdata.floatdataG, clsDNAdata.floatdataT, clsDNAdata.floatdataAhz, clsDNAdata.floatdataChz, clsDNAdata.floatdataGhz, clsDNAdata.floatdataThz);
         }
 
         void createBMP_ACGT(clsACGThz nDNA, int tChr, int rectsize, int w, int ox, int oy, bool inv)
@@ -1129,9 +1129,9 @@ namespace WindowsFormsApplication1
                 return adna[i];
             }
         }
-        void ROHo(autosomal newa, int aiar, bool HoHe)
+        void ROHo(autosomal curra, int aiar, bool HoHe)
         {
-            if (newa.listRSID.Count > 0)
+            if (curra.listRSID.Count > 0)
             {
                 Int64 countnt = 0;
                 Int64 countnts = 0;
@@ -1149,12 +1149,12 @@ namespace WindowsFormsApplication1
                 {
                     tbStart.Text += System.Environment.NewLine + System.Environment.NewLine + "============[ Heterozygous Sequences ]=====================================" + System.Environment.NewLine;
                 }
-                prevstr = newa.listCHR[0];
-                foreach (string sss in newa.listSNP)
+                prevstr = curra.listCHR[0];
+                foreach (string sss in curra.listSNP)
                 {
                     ok=false;
-                    if (HoHe && (sss.Length == 2) && (sss[0] == sss[1]) && (prevstr == newa.listCHR[(int)countnt])) { countnts++; ok = true; }
-                    if (!HoHe && (sss.Length == 2) && (sss[0] != sss[1]) && (prevstr == newa.listCHR[(int)countnt])) { countnts++; ok = true; }
+                    if (HoHe && (sss.Length == 2) && (sss[0] == sss[1]) && (prevstr == curra.listCHR[(int)countnt])) { countnts++; ok = true; }
+                    if (!HoHe && (sss.Length == 2) && (sss[0] != sss[1]) && (prevstr == curra.listCHR[(int)countnt])) { countnts++; ok = true; }
                     if (ok == true)
                     {
                         if ((countnt - prevcountnt) > (aiar - 1))
@@ -1163,8 +1163,8 @@ namespace WindowsFormsApplication1
                             if (hit == false)
                             {
                                 rohs += aiar;
-                                tbStart.Text += System.Environment.NewLine + "Chr " + newa.listCHR[(int)prevcountnt + 1].ToString().PadLeft(2);
-                                tbStart.Text += ", start: " + newa.listPOS[(int)prevcountnt + 1].ToString().PadLeft(9);
+                                tbStart.Text += System.Environment.NewLine + "Chr " + curra.listCHR[(int)prevcountnt + 1].ToString().PadLeft(2);
+                                tbStart.Text += ", start: " + curra.listPOS[(int)prevcountnt + 1].ToString().PadLeft(9);
                                 Application.DoEvents();
                             }
                             hit = true;
@@ -1174,9 +1174,9 @@ namespace WindowsFormsApplication1
                     {
                         if (hit == true)
                         {
-                            float sizem = ((float)Convert.ToInt64(newa.listPOS[(int)(countnt - 1)]) - (float)Convert.ToInt64(newa.listPOS[(int)prevcountnt])) / 1000000;
+                            float sizem = ((float)Convert.ToInt64(curra.listPOS[(int)(countnt - 1)]) - (float)Convert.ToInt64(curra.listPOS[(int)prevcountnt])) / 1000000;
                             string sizem2 = (Math.Round(sizem, 2)).ToString().PadLeft(6);
-                            string pos = newa.listPOS[(int)(countnt - 1)].ToString().PadLeft(9);
+                            string pos = curra.listPOS[(int)(countnt - 1)].ToString().PadLeft(9);
                             string rohsize = ((countnt-prevcountnt)).ToString().PadLeft(8);
                             tbStart.Text += ", end: "+pos;
                             tbStart.Text += ", length: "+rohsize;
@@ -1188,13 +1188,13 @@ namespace WindowsFormsApplication1
                         prevcountnt = countnt;
                         hit = false;
                     }
-                    prevstr = newa.listCHR[(int)countnt];
+                    prevstr = curra.listCHR[(int)countnt];
                     countnt++; 
                 }
                 tbStart.Text += System.Environment.NewLine;
                 tbStart.Text += System.Environment.NewLine + "Total size: " + totrohsize + " MB";
                 tbStart.Text += System.Environment.NewLine;
-                tbStart.Text += System.Environment.NewLine + "Total # of SNP: " + newa.listRSID.Count;
+                tbStart.Text += System.Environment.NewLine + "Total # of SNP: " + curra.listRSID.Count;
                 if (HoHe)
                 {
                     tbStart.Text += System.Environment.NewLine + "Total # of Homozygous SNP: " + countnts;
